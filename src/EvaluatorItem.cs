@@ -1,0 +1,10 @@
+namespace FenvoTix.Cashier.Logic
+{
+    public class EvaluatorItem
+    {
+        public EvaluatorItem()
+        {
+            
+        }
+    }
+}
