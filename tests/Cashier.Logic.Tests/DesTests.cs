@@ -1,0 +1,25 @@
+using Xunit;
+
+namespace FenvoTix.Cashier.Logic.Tests
+{
+    public class DesTests
+    {
+        [Fact]
+        public void EncryptThenDecryptGivesTheTextBack()
+        {
+            string cipher = Des.Encrypt("收银 order 42", "k3y!ab#9");
+
+            Assert.NotEqual("收银 order 42", cipher);
+            Assert.Equal("收银 order 42", Des.Decrypt(cipher, "k3y!ab#9"));
+        }
+
+        [Fact]
+        public void KeyOfAnotherLengthReturnsTheErrorMessage()
+        {
+            string result = Des.Encrypt("text", "short");
+
+            Assert.Contains("key", result, System.StringComparison.OrdinalIgnoreCase);
+            Assert.Throws<System.FormatException>(() => System.Convert.FromBase64String(result));
+        }
+    }
+}
