@@ -38,7 +38,7 @@ namespace FenvoTix.Cashier.Logic
             }
             catch (System.Exception ex)
             {
-                return ex.Message;
+                throw new CryptographicException(ex.Message, ex);
             }
         }
         /// <summary>
@@ -69,7 +69,7 @@ namespace FenvoTix.Cashier.Logic
             }
             catch (System.Exception ex)
             {
-                return ex.Message;
+                throw new CryptographicException(ex.Message, ex);
             }
         }
 

@@ -14,12 +14,13 @@ namespace FenvoTix.Cashier.Logic.Tests
         }
 
         [Fact]
-        public void KeyOfAnotherLengthReturnsTheErrorMessage()
+        public void FailuresThrowInsteadOfReturningTheErrorMessage()
         {
-            string result = Des.Encrypt("text", "short");
+            string cipher = Des.Encrypt("收银 order 42", "k3y!ab#9");
 
-            Assert.Contains("key", result, System.StringComparison.OrdinalIgnoreCase);
-            Assert.Throws<System.FormatException>(() => System.Convert.FromBase64String(result));
+            Assert.Throws<System.Security.Cryptography.CryptographicException>(() => Des.Encrypt("text", "short"));
+            Assert.Throws<System.Security.Cryptography.CryptographicException>(() => Des.Decrypt("not base64!", "k3y!ab#9"));
+            Assert.Throws<System.Security.Cryptography.CryptographicException>(() => Des.Decrypt(cipher, "other!ky"));
         }
     }
 }
