@@ -15,21 +15,21 @@ namespace FenvoTix.Cashier.Logic
             try
             {
                 StringBuilder builder = new StringBuilder();
-                using (DESCryptoServiceProvider left = new DESCryptoServiceProvider())
+                using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
                 {
                     byte[] key = Encoding.UTF8.GetBytes(desKey);
                     byte[] iv = Encoding.UTF8.GetBytes(desKey);
-                    byte[] rgbIV = Encoding.UTF8.GetBytes(source);
-                    left.Mode = CipherMode.CBC;
-                    left.Key = key;
-                    left.IV = iv;
+                    byte[] buffer = Encoding.UTF8.GetBytes(source);
+                    provider.Mode = CipherMode.CBC;
+                    provider.Key = key;
+                    provider.IV = iv;
                     String tt = "";
                     using (MemoryStream stream = new MemoryStream())
                     {
-                        using (CryptoStream stream2 = new CryptoStream(stream, left.CreateEncryptor(), CryptoStreamMode.Write))
+                        using (CryptoStream cryptoStream = new CryptoStream(stream, provider.CreateEncryptor(), CryptoStreamMode.Write))
                         {
-                            stream2.Write(rgbIV, 0, rgbIV.Length);
-                            stream2.FlushFinalBlock();
+                            cryptoStream.Write(buffer, 0, buffer.Length);
+                            cryptoStream.FlushFinalBlock();
                             tt = Convert.ToBase64String(stream.ToArray());
                         }
                     }
@@ -48,7 +48,7 @@ namespace FenvoTix.Cashier.Logic
         {
             try
             {
-                byte[] buffer1 = Convert.FromBase64String(source);
+                byte[] buffer = Convert.FromBase64String(source);
                 using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
                 {
                     provider.Key = Encoding.UTF8.GetBytes(sKey);
@@ -56,11 +56,11 @@ namespace FenvoTix.Cashier.Logic
                     string tt = "";
                     using (MemoryStream stream = new MemoryStream())
                     {
-                        using (CryptoStream stream2 = new CryptoStream(stream, provider.CreateDecryptor(), CryptoStreamMode.Write))
+                        using (CryptoStream cryptoStream = new CryptoStream(stream, provider.CreateDecryptor(), CryptoStreamMode.Write))
                         {
-                            stream2.Write(buffer1, 0, buffer1.Length);
-                            stream2.FlushFinalBlock();
-                            stream2.Close();
+                            cryptoStream.Write(buffer, 0, buffer.Length);
+                            cryptoStream.FlushFinalBlock();
+                            cryptoStream.Close();
                         }
                         tt = System.Text.Encoding.UTF8.GetString(stream.ToArray());
                     }
