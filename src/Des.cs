@@ -14,26 +14,21 @@ namespace FenvoTix.Cashier.Logic
         {
             try
             {
-                StringBuilder builder = new StringBuilder();
                 using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
                 {
-                    byte[] key = Encoding.UTF8.GetBytes(desKey);
-                    byte[] iv = Encoding.UTF8.GetBytes(desKey);
                     byte[] buffer = Encoding.UTF8.GetBytes(source);
                     provider.Mode = CipherMode.CBC;
-                    provider.Key = key;
-                    provider.IV = iv;
-                    String tt = "";
+                    provider.Key = Encoding.UTF8.GetBytes(desKey);
+                    provider.IV = Encoding.UTF8.GetBytes(desKey);
                     using (MemoryStream stream = new MemoryStream())
                     {
                         using (CryptoStream cryptoStream = new CryptoStream(stream, provider.CreateEncryptor(), CryptoStreamMode.Write))
                         {
                             cryptoStream.Write(buffer, 0, buffer.Length);
                             cryptoStream.FlushFinalBlock();
-                            tt = Convert.ToBase64String(stream.ToArray());
+                            return Convert.ToBase64String(stream.ToArray());
                         }
                     }
-                    return tt;
                 }
             }
             catch (System.Exception ex)
@@ -53,18 +48,15 @@ namespace FenvoTix.Cashier.Logic
                 {
                     provider.Key = Encoding.UTF8.GetBytes(sKey);
                     provider.IV = Encoding.UTF8.GetBytes(sKey);
-                    string tt = "";
                     using (MemoryStream stream = new MemoryStream())
                     {
                         using (CryptoStream cryptoStream = new CryptoStream(stream, provider.CreateDecryptor(), CryptoStreamMode.Write))
                         {
                             cryptoStream.Write(buffer, 0, buffer.Length);
                             cryptoStream.FlushFinalBlock();
-                            cryptoStream.Close();
                         }
-                        tt = System.Text.Encoding.UTF8.GetString(stream.ToArray());
+                        return Encoding.UTF8.GetString(stream.ToArray());
                     }
-                    return tt;
                 }
             }
             catch (System.Exception ex)
